@@ -1,0 +1,58 @@
+using UnityEngine;
+
+public class Gem : MonoBehaviour {
+
+    AudioSource bb;
+    SphereCollider sphereCollider;
+    MeshRenderer meshRenderer;
+    ParticleSystem particles;
+
+	// Use this for initialization
+	void Start () {
+       
+
+        if (AlreadyCollected()) {
+            Destroy(this.gameObject);
+        } else {
+            bb = Boombox.instance.GetComponent<AudioSource>();
+            sphereCollider = GetComponent<SphereCollider>();
+            meshRenderer = GetComponent<MeshRenderer>();
+            particles = transform.GetChild(0).GetComponent<ParticleSystem>();
+        }
+    }
+
+    void OnTriggerEnter(Collider other) {
+        if (other.CompareTag ("Player")){
+            CollectGem();
+        }
+    }
+
+    void CollectGem() {
+        bb.PlayOneShot(Boombox.SampleBank(Boombox.Samples.GemCollect), 0.2f);
+        particles.Emit(MotherBrain.Party[0].GetLv());
+        sphereCollider.enabled = false;
+        meshRenderer.enabled = false;
+        int g = MotherBrain.Gems + 1;
+        MotherBrain.Gems = g;
+        MotherBrain.Mastery += 2;
+        MessageBrain.PlaceNewOrder((g).ToString(), 1);
+
+        //add to collected memory
+        int x = HashMe();
+        MotherBrain.CollectedGems.Add(x);
+        Destroy(gameObject, 1.35f);
+    }
+    int HashMe() {
+        int x = transform.position.GetHashCode();
+        return x;
+    }
+    bool AlreadyCollected() {
+        bool same = false;
+        for (int i = 0; i < MotherBrain.CollectedGems.Count; i++) {
+            if (!same && MotherBrain.CollectedGems[i] == HashMe()) {
+                same = true;
+            }
+        }
+        return same;
+    }
+}
