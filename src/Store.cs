@@ -130,7 +130,7 @@ public class Store : MonoBehaviour {
 
     void InfoDisplayUpdate(int s) {
         infoText.text = "[" + stock[s].GetWpnType().ToString() + "]\n";
-        if (stock[s].GetEqpElement() != SafeSuper.EQP_ELEMENT_NONE) {
+        if (stock[s].GetEqpElement() != SafeWorld.Elements.None) {
             infoText.text += " * " + stock[s].GetEqpElement().ToString() + "   ";
         }
         infoText.text += stock[s].GetDescription() + "\n";

@@ -21,7 +21,7 @@ public class Vulnerable : MonoBehaviour
                 //ADD STATUS TAGS
                 Enemy enemyInfo = transform.root.GetComponent<Enemy>();
                 string statusString = enemyInfo.ent.GetSafeName();
-                if(enemyInfo.ent.GetEntElement() != Element.Elements.None)
+                if(enemyInfo.ent.GetEntElement() != SafeWorld.Elements.None)
                 {
                     statusString += "  *";
                     statusString += enemyInfo.ent.GetEntElement().ToString();

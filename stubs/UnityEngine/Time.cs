@@ -1,0 +1,12 @@
+// Stand-in for Unity's Time (see README.md): values set by the host's frame step.
+namespace UnityEngine
+{
+    public static class Time
+    {
+        public static float deltaTime { get; internal set; }
+        public static float unscaledDeltaTime { get; internal set; }
+        public static float fixedDeltaTime { get; set; } = 0.02f;
+        public static float timeScale { get; set; } = 1;
+        public static float time => (float)Engine.time;
+    }
+}
