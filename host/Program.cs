@@ -162,7 +162,7 @@ public static class Program
         return button;
     }
 
-    static void AddEntry(GameObject button, EventTriggerType type, UnityAction action)
+    public static void AddEntry(GameObject button, EventTriggerType type, UnityAction action)
     {
         EventTrigger.Entry entry = new EventTrigger.Entry();
         entry.eventID = type;
@@ -170,7 +170,7 @@ public static class Program
         button.GetComponent<EventTrigger>().triggers.Add(entry);
     }
 
-    static GameObject Child(GameObject parent, string name)
+    public static GameObject Child(GameObject parent, string name)
     {
         GameObject child = new GameObject(name);
         child.AddComponent<RectTransform>();

@@ -1,0 +1,32 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+public class TitleTests : GameTest
+{
+    [Fact]
+    public void NewGameFromTheSecondSlotSetsUpTheHeroAndLoadsGreyOne()
+    {
+        Title();
+        Host.Tap("Submit");
+        Assert.Equal("New Game", EventSystem.current.currentSelectedGameObject.name);
+        Host.Tap("Submit");
+        Assert.Equal("New Save File", TextOf("Slot2", "Name"));
+        Assert.Equal("0", TextOf("Slot2", "GoldCt"));
+        EventSystem.current.SetSelectedGameObject(Find("Slot2"));
+        Host.Tap("Submit");
+
+        Assert.Equal("GreyOne", SceneManager.GetActiveScene().name);
+        Assert.Equal(1, MotherBrain.SaveFileNo);
+        Assert.Equal("2", MotherBrain.SaveFileName);
+        SafeEntity hero = MotherBrain.Party.Single();
+        Assert.Equal("Claudian", hero.GetSafeName());
+        Assert.Equal("Claudian Rapier", hero.CopyHandOne().GetSafeName());
+        Assert.Equal(StatCalculator.CalculateMaxHP(hero.CopyEntStats()[0]), hero.GetHP());
+        Assert.Equal("Claudian Rapier", MotherBrain.EquipInventory.Single().GetSafeName());
+        Assert.Equal("GreyOne", MotherBrain.PlayerLocation);
+        Assert.Equal(new Vector3(0, 1, 0), MotherBrain.PlayerPosition);
+    }
+}
