@@ -228,6 +228,7 @@ public class PauseMenu : MonoBehaviour {
 	public void SaveQuitButton () {
 		PlaySound (Boombox.Samples.ConfirmLong);
 		Saving.SaveGame ();
+		Time.timeScale = 1;
 		DontDestroyOnLoadManager.DestroyAll ();
 		SceneManager.LoadScene ("_start");
 	}

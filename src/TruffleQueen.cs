@@ -12,7 +12,7 @@ public class TruffleQueen : SafeEntity
 
 		returnTrQ.SetName ("Truffle Queen");
 		returnTrQ.SetKamiLv (6);
-		returnTrQ.SetEntID (9);
+		returnTrQ.SetEntID (6);
 		returnTrQ.SetStats (statsList);
 		returnTrQ.SetMaxHP (StatCalculator.CalculateMaxHP(statsList [0]));
 		returnTrQ.SetMaxMP (StatCalculator.CalculateMaxMP(statsList [2]));

@@ -85,7 +85,7 @@ namespace UnityEngine
 
         internal static void Send(GameObject go, string name, object arg, bool hasArg)
         {
-            if (!go) return;
+            if (!go || !go.Live) return;   // inactive objects get no messages
             foreach (var c in go.components.ToArray())
             {
                 if (!c.Alive) continue;
