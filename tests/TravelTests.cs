@@ -128,6 +128,20 @@ public class TravelTests : GameTest
     }
 
     [Fact]
+    public void WorldPortalLabelFollowsThePortalAcrossTheCanvas()
+    {
+        NewGame(0, () => { Level(); MakePortal(); });
+        RectTransform label = (RectTransform)Find("Canvas").transform.Find("Small-Text(Clone)");
+        Vector2 ahead = label.anchoredPosition;
+        Find("Portal").transform.position = new Vector3(2, 0, 0);
+        Host.Frame();
+
+        Rect canvas = ((RectTransform)Find("Canvas").transform).rect;
+        Assert.True(canvas.Contains(ahead) && canvas.Contains(label.anchoredPosition));
+        Assert.True(label.anchoredPosition.x > ahead.x);
+    }
+
+    [Fact]
     public void JournalShowsItsEntryHoldsThePlayerAndStaysReadOnReload()
     {
         NewGame(0, () =>
