@@ -34,7 +34,7 @@ public static class Program
         {
             Host.RegisterScene(System.IO.Path.GetFileNameWithoutExtension(SceneUtility.GetScenePathByBuildIndex(i)), () => BuildHud());
         }
-        SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine("[scene " + scene.name + " loaded, build index " + scene.buildIndex + "]");
+        SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine("[scene " + scene.name + " loaded, build index " + scene.buildIndex + "]" + Hero());
         Console.WriteLine("Saves in " + Application.persistentDataPath);
         Host.LoadScene("_start");
         Host.Frames(2);
@@ -78,6 +78,18 @@ public static class Program
             ShowSelected();
         }
         return 0;
+    }
+
+    // The lead of the party, once a game has set one up.
+    static string Hero()
+    {
+        if (MotherBrain.Party == null || MotherBrain.Party.Count == 0)
+        {
+            return string.Empty;
+        }
+        SafeEntity hero = MotherBrain.Party[0];
+        return " hero " + hero.GetSafeName() + ", HP " + hero.GetHP() + "/" + hero.GetMaxHP() + ", holding " + hero.CopyHandOne().GetSafeName()
+            + "; " + MotherBrain.EquipInventory.Count + " weapon(s), " + MotherBrain.Gems + " gems, " + MotherBrain.Money + " gold, at " + MotherBrain.PlayerLocation + " " + MotherBrain.PlayerPosition;
     }
 
     static void ShowSelected()
