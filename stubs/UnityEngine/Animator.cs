@@ -8,9 +8,8 @@ namespace UnityEngine
         public float speed = 1f;
         public bool applyRootMotion;
         public Vector3 deltaPosition;
-        // Host-readable: every trigger fired, in order; triggers set and not yet reset.
+        // Host-readable: every trigger fired, in order.
         public List<string> triggers = new List<string>();
-        public List<string> pendingTriggers = new List<string>();
         // Float and bool parameters (bools as 1/0), kept in parallel lists.
         public List<string> paramNames = new List<string>();
         public List<float> paramValues = new List<float>();
@@ -18,10 +17,7 @@ namespace UnityEngine
         public void SetTrigger(string name)
         {
             triggers.Add(name);
-            if (!pendingTriggers.Contains(name)) pendingTriggers.Add(name);
         }
-
-        public void ResetTrigger(string name) { pendingTriggers.Remove(name); }
 
         public int TriggerCount(string name)
         {

@@ -7,13 +7,7 @@ namespace UnityEngine
         public bool isTrigger;
     }
 
-    public class SphereCollider : Collider
-    {
-        public float radius = 0.5f;
-    }
+    public class SphereCollider : Collider { }
 
-    public class BoxCollider : Collider
-    {
-        public Vector3 size = new Vector3(1f, 1f, 1f);
-    }
+    public class BoxCollider : Collider { }
 }

@@ -84,11 +84,6 @@ namespace UnityEngine
         public T GetComponentInChildren<T>(bool includeInactive) => Walk(includeInactive).Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
         public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive) => Walk(includeInactive).SelectMany(g => g.GetComponents<T>()).ToArray();
-        public T GetComponentInParent<T>()
-        {
-            for (var t = _transform; t != null; t = t.parent) { var c = t.gameObject.GetComponent<T>(); if (c != null) return c; }
-            return default;
-        }
         // This object and its descendants, depth first (inactive ones only when asked).
         internal IEnumerable<GameObject> Walk(bool includeInactive)
         {

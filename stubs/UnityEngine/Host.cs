@@ -26,7 +26,7 @@ namespace UnityEngine
             Input.Clear();
             EventSystem.Clear();
             Resources.cache.Clear();
-            Time.timeScale = 1; Time.deltaTime = 0; Time.unscaledDeltaTime = 0;
+            Time.timeScale = 1; Time.deltaTime = 0;
             Cursor.lockState = CursorLockMode.None; Cursor.visible = true;
             Screen.SetResolution(1920, 1080, FullScreenMode.FullScreenWindow);
             Logs.Clear();
@@ -46,7 +46,6 @@ namespace UnityEngine
         public static void Frame(float step)
         {
             Engine.frame++;
-            Time.unscaledDeltaTime = step;
             Time.deltaTime = step * Time.timeScale;
             Engine.time += Time.deltaTime;
             Engine.unscaledTime += step;

@@ -6,7 +6,6 @@ namespace UnityEngine
         public Color color = Color.white;
 
         public Material() { }
-        public Material(Material source) { name = source.name; color = source.color; }
     }
 
     public class Renderer : Component
@@ -20,12 +19,6 @@ namespace UnityEngine
             get { if (mat == null) mat = new Material(); return mat; }
             set { mat = value; }
         }
-
-        public Material sharedMaterial
-        {
-            get { return mat; }
-            set { mat = value; }
-        }
     }
 
     public class MeshRenderer : Renderer { }
@@ -35,7 +28,5 @@ namespace UnityEngine
     public class CanvasGroup : Component
     {
         public float alpha = 1f;
-        public bool interactable = true;
-        public bool blocksRaycasts = true;
     }
 }
