@@ -105,4 +105,15 @@ public class CatalogueTests : GameTest
         Assert.Null(ObjectCopier.Clone<SafeWeapon>(null));
         Assert.Throws<ArgumentException>(() => ObjectCopier.Clone(new Plain()));
     }
+
+    [Fact]
+    public void EverySoundTheGameAsksForLoads()
+    {
+        var names = new HashSet<string>();
+        foreach (Boombox.Samples sample in System.Enum.GetValues(typeof(Boombox.Samples)))
+        {
+            Assert.True(names.Add(Boombox.SampleBank(sample).name), sample.ToString());
+        }
+        Assert.NotNull(Resources.Load("Sounds/Ply-Death") as AudioClip);
+    }
 }
