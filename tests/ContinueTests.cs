@@ -6,11 +6,7 @@ using Xunit;
 
 public class ContinueTests : GameTest
 {
-    static void Choose(string name)
-    {
-        EventSystem.current.SetSelectedGameObject(Find(name));
-        Host.Tap("Submit");
-    }
+    static void Choose(string name) => SubmitOn(Find(name));
 
     static void AssertSlots(string panel)
     {
@@ -32,8 +28,7 @@ public class ContinueTests : GameTest
         MotherBrain.PlayerPosition = new Vector3(2, 1, 5);
 
         Host.Tap("Menu");
-        EventSystem.current.SetSelectedGameObject(Find("SaveQuitButton"));
-        Host.Tap("Submit");
+        Choose("SaveQuitButton");
         Assert.Equal("_start", SceneManager.GetActiveScene().name);
         Assert.Single(Object.FindObjectsOfType<Boombox>());
         Assert.Equal(0, MotherBrain.Money);

@@ -16,11 +16,6 @@ public class EffectsTests : GameTest
         Set(water.AddComponent<SplashPlane>(), "splashPrefab", splash);
     }
 
-    static void AssertNear(Vector3 expected, Vector3 actual)
-    {
-        Assert.True((expected - actual).magnitude < 0.01f, actual.ToString());
-    }
-
     [Fact]
     public void WaterSplashesOnEnteringAndWhileThePlayerMoves()
     {
@@ -94,8 +89,8 @@ public class EffectsTests : GameTest
         icon.AddComponent<Rotate2D>().rotateSpeed = new Vector3(0, 0, 45);
         Host.Run(2f);
 
-        AssertNear(-Vector3.forward, wheel.transform.forward);
-        AssertNear(Vector3.up, icon.transform.right);
+        AssertNear(-Vector3.forward, wheel.transform.forward, 0.01f);
+        AssertNear(Vector3.up, icon.transform.right, 0.01f);
     }
 
     [Fact]

@@ -110,6 +110,18 @@ public abstract class GameTest : IDisposable
         info.SetValue(target, value);
     }
 
+    // Selects a UI object and presses Submit on it, as the arrows or the mouse and then Submit would.
+    protected static void SubmitOn(GameObject target)
+    {
+        EventSystem.current.SetSelectedGameObject(target);
+        Host.Tap("Submit");
+    }
+
+    protected static void AssertNear(Vector3 expected, Vector3 actual, float tolerance)
+    {
+        Assert.True((expected - actual).magnitude < tolerance, "expected " + expected + ", got " + actual);
+    }
+
     protected static void Enter(GameObject trigger, GameObject other)
     {
         Host.Send(trigger, "OnTriggerEnter", other.GetComponent<Collider>());

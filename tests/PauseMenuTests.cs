@@ -21,11 +21,7 @@ public class PauseMenuTests : GameTest
         menu.chestPrefab = template;
     }
 
-    static void Choose(string path)
-    {
-        EventSystem.current.SetSelectedGameObject(menu.pauseMenuObj.transform.Find(path).gameObject);
-        Host.Tap("Submit");
-    }
+    static void Choose(string path) => SubmitOn(menu.pauseMenuObj.transform.Find(path).gameObject);
 
     [Fact]
     public void MenuPausesTheLevelAndMenuAgainResumesIt()

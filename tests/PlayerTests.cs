@@ -87,7 +87,7 @@ public class PlayerTests : GameTest
         Host.Frames(6);
         Host.SetAxis("Mouse X", 0);
         Host.Frames(30);
-        AssertNear(new Vector3(-7.66f, 0, -6.43f), camera.transform.position);
+        AssertNear(new Vector3(-7.66f, 0, -6.43f), camera.transform.position, 0.02f);
 
         Host.SetAxis("Mouse ScrollWheel", 0.6f);
         Host.Frame();
@@ -120,11 +120,6 @@ public class PlayerTests : GameTest
         Host.Frames(6);
         Host.SetAxis(axis, 0);
         Host.Frames(30);
-        AssertNear(new Vector3(x, y, z), Camera.main.transform.position);
-    }
-
-    static void AssertNear(Vector3 expected, Vector3 actual)
-    {
-        Assert.True((expected - actual).magnitude < 0.02f, "camera at " + actual);
+        AssertNear(new Vector3(x, y, z), Camera.main.transform.position, 0.02f);
     }
 }

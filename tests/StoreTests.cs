@@ -82,8 +82,7 @@ public class StoreTests : GameTest
         Greet(store);
         Choose("Answers/Yes");
         Host.Tap("Submit");
-        EventSystem.current.SetSelectedGameObject(Find("Stock2"));
-        Host.Tap("Submit");
+        SubmitOn(Find("Stock2"));
         Host.Run(1);
 
         Choose("Answers/Yes");

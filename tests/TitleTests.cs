@@ -15,8 +15,7 @@ public class TitleTests : GameTest
         Host.Tap("Submit");
         Assert.Equal("New Save File", TextOf("Slot2", "Name"));
         Assert.Equal("0", TextOf("Slot2", "GoldCt"));
-        EventSystem.current.SetSelectedGameObject(Find("Slot2"));
-        Host.Tap("Submit");
+        SubmitOn(Find("Slot2"));
 
         Assert.Equal("GreyOne", SceneManager.GetActiveScene().name);
         Assert.Equal(1, MotherBrain.SaveFileNo);
