@@ -103,6 +103,7 @@ public class EnemyTests : GameTest
         Host.LoadScene("GreyOne");
         Host.Frame();
         Assert.Equal(back, Object.FindObjectOfType<Enemy>() != null);
+        Assert.Equal(back, Find("Small-Text(Clone)") != null);
     }
 
     [Theory]

@@ -6,7 +6,8 @@ using Xunit;
 
 public class StoreTests : GameTest
 {
-    // A new game with 100 gold and a store stocking Shottor Sword (50), Hunter Trident (120) and Lich Knife.
+    // A new game with 100 gold, a store stocking Shottor Sword (50), Hunter Trident (120) and Lich Knife,
+    // and a second store at location 4, away from the store location.
     static GameObject OpenStore(int location = 1)
     {
         NewGame();
@@ -23,11 +24,18 @@ public class StoreTests : GameTest
         Program.Child(info, "Cost").AddComponent<Text>();
         panel.SetActive(false);
 
+        StoreAt(4);
+        GameObject store = StoreAt(location);
+        Host.Frame();
+        return store;
+    }
+
+    static GameObject StoreAt(int location)
+    {
         GameObject store = new GameObject("Courtney");
         store.AddComponent<Store>().locationNumber = location;
         store.AddComponent<BoxCollider>().isTrigger = true;
         Child(Child(Child(store, "Armature"), "Root"), "Spine");
-        Host.Frame();
         return store;
     }
 
@@ -61,6 +69,7 @@ public class StoreTests : GameTest
 
         Host.Tap("Submit");
         Host.Run(1);
+        Assert.Single(Find("Canvas").transform.Cast<Transform>(), t => t.name == "Dialogue-Box(Clone)");
         Assert.Equal(Store.offer, Message);
         Choose("Answers/Yes");
         Host.Tap("Submit");

@@ -50,6 +50,7 @@ namespace UnityEngine
             Engine.time += Time.deltaTime;
             Engine.unscaledTime += step;
             Engine.RunPending();
+            Engine.RunDestroys();   // an object destroyed in its Awake is gone before Start
             Engine.RunStarts();
             if (Time.deltaTime > 0) Engine.Broadcast("FixedUpdate");
             EventSystem.InputStep();
