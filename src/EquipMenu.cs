@@ -139,7 +139,6 @@ public class EquipMenu : MonoBehaviour {
     public void FocusThisEquip(int index) {
         Debug.Log("Focus index " + index);
         focusIndex = index;
-        MotherBrain.EquipIndex = index;
 
         // Put focusIndex equip info in the info panel
         RedrawInfoPanel();
@@ -193,10 +192,10 @@ public class EquipMenu : MonoBehaviour {
     public void ExitMenu() {
         if (MotherBrain.EquipInventory[focusIndex].GetEqpWeight() <= MotherBrain.Party[0].CopyEntStats()[0].GetStatFinalVal()) {
             MotherBrain.Party[0].SetHandOne(ObjectCopier.Clone(MotherBrain.EquipInventory[focusIndex]));
+            MotherBrain.EquipIndex = focusIndex;
         } else {
             Debug.Log("Cant equip");
         }
-        MotherBrain.EquipIndex = focusIndex;
         Debug.Log("Equip index " + MotherBrain.EquipIndex);
         SceneManager.LoadScene(MotherBrain.PlayerLocation);
     }

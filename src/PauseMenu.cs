@@ -65,6 +65,7 @@ public class PauseMenu : MonoBehaviour {
 		pauseMenuObj = Instantiate (pm, transform);
 		configPanel = pauseMenuObj.transform.Find ("ConfigPanel").gameObject;
 		controlsPanel = pauseMenuObj.transform.Find ("ControlsPanel").gameObject;
+		ConfigPanelEventTriggerSetup ();
 		EventTrigger equipET = pauseMenuObj.transform.Find ("ButtonsPanel").Find ("EquipButton").GetComponent<EventTrigger> ();
 		EquipTrigger (equipET);
 		EventTrigger statusET = pauseMenuObj.transform.Find ("ButtonsPanel").Find ("StatusButton").GetComponent<EventTrigger> ();
@@ -215,7 +216,6 @@ public class PauseMenu : MonoBehaviour {
 		configPanel.transform.Find ("InvertV").GetComponentInChildren<Text> ().text = ParseFriendly (schemaInvertV);
 		configPanel.transform.Find ("DmgNo").GetComponentInChildren<Text> ().text = ParseFriendly (schemaDmgNo);
 
-		ConfigPanelEventTriggerSetup ();
 		EventSystem.current.SetSelectedGameObject (configPanel.transform.Find ("Discard").gameObject);
 	}
 

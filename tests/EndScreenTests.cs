@@ -54,8 +54,8 @@ public class EndScreenTests : GameTest
             congrats.doneButton.AddComponent<EventTrigger>();
             Program.AddEntry(congrats.doneButton, EventTriggerType.Submit, congrats.Done);
         });
-        Host.LoadScene("Congrats");
-        Host.Frame();
+        SceneManager.LoadScene(10);   // as a scene talker's goTo loads it: by build index
+        Host.Frames(2);
         Assert.Equal("LV. 1\nMastery 12", TextOf("Info"));
         Host.Tap("Submit");
 

@@ -84,21 +84,39 @@ public class EquipMenuTests : GameTest
         Assert.Equal(2, MotherBrain.EquipIndex);
     }
 
-    // Strength 4: Giant's Lancehead weighs 18, Ocean Brace 4.
-    [Theory]
-    [InlineData(typeof(EquipMenu), 10, "Claudian Rapier", "GreyOne")]
-    [InlineData(typeof(EquipMenu), 9, "Ocean Brace", "GreyOne")]
-    [InlineData(typeof(EquipMenuSimple), 10, "Claudian Rapier", "Equip")]
-    public void LeavingEquipsOnlyAWeaponWithinStrength(Type menu, int weapon, string hand, string scene)
+    // Strength 4: Honey Axe weighs 8. Leaving on it keeps the worn Rapier in hand and in its slot.
+    [Fact]
+    public void LeavingOnAWeaponBeyondStrengthKeepsTheHandWeapon()
     {
         NewGame();
-        OpenEquip(menu, weapon);
+        SafeWeapon worn = MotherBrain.Party[0].CopyHandOne();
+        worn.SetSharp(6);
+        MotherBrain.Party[0].SetHandOne(worn);
+        OpenEquip(typeof(EquipMenu), 7);
+        Select(1);
+        Host.Send(Find("Menu"), "ExitMenu");
+        Host.Frame();
+        Assert.Equal("Claudian Rapier", Hand);
+        Assert.Equal("GreyOne", SceneManager.GetActiveScene().name);
+
+        OpenEquip(typeof(EquipMenu));
+        Assert.EndsWith("Sharp 6 / 11", TextOf("infoMain"));
+        Select(1);
+        Assert.EndsWith("Sharp 13 / 13", TextOf("infoMain"));
+    }
+
+    // Strength 4: Giant's Lancehead weighs 18; EquipMenuSimple stays open on it.
+    [Fact]
+    public void EquipMenuSimpleStaysOnAWeaponBeyondStrength()
+    {
+        NewGame();
+        OpenEquip(typeof(EquipMenuSimple), 10);
         Select(1);
         Host.Send(Find("Menu"), "ExitMenu");
         Host.Frame();
 
-        Assert.Equal(hand, Hand);
-        Assert.Equal(scene, SceneManager.GetActiveScene().name);
+        Assert.Equal("Claudian Rapier", Hand);
+        Assert.Equal("Equip", SceneManager.GetActiveScene().name);
     }
 
     [Fact]

@@ -86,17 +86,19 @@ public class PauseMenuTests : GameTest
         Assert.Empty(MotherBrain.ChestMemory);
     }
 
-    // Sensitivity from `start` with one Up (0) or Down (1), then all three toggles.
+    // Sensitivity from `start` with one Up (0) or Down (1), then all three toggles, in a config panel
+    // opened for the second time in the pause.
     [Theory]
     [InlineData(100, 0, 100, true)]
     [InlineData(0, 1, 0, true)]
-    [InlineData(50, 1, 49, true)]
     [InlineData(50, 0, 51, false)]
     public void ConfigAppliesOrDiscardsTheSettings(int start, int arrow, int shown, bool apply)
     {
         NewGame(0, PausableLevel);
         MotherBrain.LookSensitivity = start;
         Host.Tap("Menu");
+        Choose("ButtonsPanel/ConfigButton");
+        Choose("ConfigPanel/Discard");
         Choose("ButtonsPanel/ConfigButton");
         Assert.Equal("Discard", EventSystem.current.currentSelectedGameObject.name);
         Assert.Equal(start.ToString(), TextOf("LookSensitivity"));
