@@ -1,5 +1,3 @@
-using UnityEngine;
-
 // Header class for everything that can be carried in an inventory.
 
 [System.Serializable]

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 // Safe data class that describes a weapon. Each weapon class builds one through its GetNew... function.
 
 [System.Serializable]

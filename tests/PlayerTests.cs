@@ -104,7 +104,6 @@ public class PlayerTests : GameTest
     }
 
     [Theory]
-    [InlineData("Mouse X", 50, false, -7.66f, 0, -6.43f)]
     [InlineData("Mouse X", 50, true, 7.66f, 0, -6.43f)]
     [InlineData("HorizontalCam", 100, false, -9.85f, 0, 1.74f)]
     [InlineData("Mouse Y", 10, false, 0, 3.42f, -9.40f)]

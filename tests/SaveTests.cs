@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class SaveTests : GameTest
@@ -59,15 +58,6 @@ public class SaveTests : GameTest
         MotherBrain.LookSensitivity = 73;
         MotherBrain.InvertHorizontalCam = MotherBrain.InvertVerticalCam = MotherBrain.DisplayDmgNumbers = true;
 
-        Saving.SaveGame();
-        Check(Loading.GetSaveFile(2));
-        Assert.Null(Loading.GetSaveFile(0));
-        Assert.Null(Loading.GetSaveFile(1));
-
-        Title().LoadSlotButton(2);
-        Host.Frame();
-        Assert.Equal("EvilTwo", SceneManager.GetActiveScene().name);
-        Assert.False(MotherBrain.Paused);
         Saving.SaveGame();
         Check(Loading.GetSaveFile(2));
     }

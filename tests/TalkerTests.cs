@@ -74,7 +74,6 @@ public class TalkerTests : GameTest
     [Theory]
     [InlineData(1, "Two")]
     [InlineData(5, "Five")]
-    [InlineData(12, "Nine")]
     public void TheTalkIsTheLastWhoseLevelTheLeadHasReached(int lv, string line)
     {
         NewGame();

@@ -19,13 +19,6 @@ namespace UnityEngine
             triggers.Add(name);
         }
 
-        public int TriggerCount(string name)
-        {
-            int n = 0;
-            foreach (string t in triggers) if (t == name) n++;
-            return n;
-        }
-
         public void SetFloat(string name, float value)
         {
             int i = paramNames.IndexOf(name);

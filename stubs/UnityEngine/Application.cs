@@ -10,7 +10,7 @@ namespace UnityEngine
         public static string persistentDataPath { get; set; } = DefaultDataPath;
     }
 
-    public enum CursorLockMode { None, Locked, Confined }
+    public enum CursorLockMode { None, Locked }
 
     public static class Cursor
     {
@@ -18,7 +18,7 @@ namespace UnityEngine
         public static bool visible { get; set; } = true;
     }
 
-    public enum FullScreenMode { ExclusiveFullScreen, FullScreenWindow, MaximizedWindow, Windowed }
+    public enum FullScreenMode { FullScreenWindow }
 
     public static class Screen
     {

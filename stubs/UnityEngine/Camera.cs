@@ -25,11 +25,5 @@ namespace UnityEngine
             float aspect = (float)Screen.width / Screen.height;
             return new Vector3(0.5f + 0.5f * v.x / (v.z * tan * aspect), 0.5f + 0.5f * v.y / (v.z * tan), v.z);
         }
-
-        public Vector3 WorldToScreenPoint(Vector3 p)
-        {
-            Vector3 v = WorldToViewportPoint(p);
-            return new Vector3(v.x * Screen.width, v.y * Screen.height, v.z);
-        }
     }
 }

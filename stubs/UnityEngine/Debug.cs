@@ -4,7 +4,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Host.AddLog(message?.ToString() ?? "Null");
-        public static void LogWarning(object message) => Host.AddLog("Warning: " + (message?.ToString() ?? "Null"));
         public static void LogError(object message) => Host.AddLog("Error: " + (message?.ToString() ?? "Null"));
     }
 }

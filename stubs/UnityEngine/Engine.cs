@@ -144,9 +144,6 @@ namespace UnityEngine
                 var all = go.Walk(true).ToList();
                 go.dying = true;
                 Sync(go, false);
-                foreach (var g in all)
-                    foreach (var c in g.components.ToArray())
-                        if (c is MonoBehaviour b && b.awoken && b.Alive) Message(b, "OnDestroy");
                 go.transform._parent?.children.Remove(go.transform);
                 foreach (var g in all)
                 {
@@ -154,20 +151,6 @@ namespace UnityEngine
                     foreach (var c in g.components) { c.dead = true; if (c is MonoBehaviour b) behaviours.Remove(b); }
                 }
             }
-            else if (o is Component c)
-            {
-                if (c is Transform) { Debug.LogError("Destroying the transform component is not allowed."); return; }
-                if (c is MonoBehaviour b)
-                {
-                    if (b.on) { b.on = false; Message(b, "OnDisable"); }
-                    foreach (var r in routines) if (r.owner == b) r.done = true;
-                    if (b.awoken) Message(b, "OnDestroy");
-                    behaviours.Remove(b);
-                }
-                c.dead = true;
-                c.go?.components.Remove(c);
-            }
-            else o.dead = true;
         }
 
         internal static void RunDestroys()
@@ -182,12 +165,6 @@ namespace UnityEngine
         {
             if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject src = original as GameObject ?? (original as Component)?.gameObject;
-            if (src == null)
-            {
-                var copy = (Object)typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(original, null);
-                copy.name = original.name + "(Clone)";
-                return copy;
-            }
             var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             var pairs = new List<(Component from, Component to)>();
             templateDepth++;
@@ -266,8 +243,7 @@ namespace UnityEngine
         // ---- coroutines ----
         internal static Coroutine StartRoutine(MonoBehaviour owner, IEnumerator e)
         {
-            var r = new Coroutine { owner = owner };
-            r.stack.Push(e);
+            var r = new Coroutine { owner = owner, routine = e };
             if (!owner || !owner.gameObject.Live)
             {
                 Debug.LogError("Coroutine couldn't be started because the game object '" + owner?.name + "' is inactive!");

@@ -6,8 +6,7 @@ namespace UnityEngine.EventSystems
 {
     public enum EventTriggerType
     {
-        PointerEnter, PointerExit, PointerDown, PointerUp, PointerClick, Drag, Drop, Scroll, UpdateSelected,
-        Select, Deselect, Move, InitializePotentialDrag, BeginDrag, EndDrag, Submit, Cancel
+        PointerDown, Select, Submit, Cancel
     }
 
     public class BaseEventData
@@ -39,9 +38,7 @@ namespace UnityEngine.EventSystems
         public void SetSelectedGameObject(GameObject go)
         {
             if (selected == go) return;
-            var old = selected;
             selected = go;
-            if (old) Fire(old, EventTriggerType.Deselect, this);
             if (go) Fire(go, EventTriggerType.Select, this);
         }
 

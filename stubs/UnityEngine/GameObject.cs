@@ -16,7 +16,6 @@ namespace UnityEngine
         public Transform transform => _transform;
         public GameObject gameObject => this;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
         internal GameObject(string name, bool rect)
         {
@@ -65,7 +64,6 @@ namespace UnityEngine
             _active = value;
             Engine.Refresh(this);
         }
-        public bool CompareTag(string t) => tag == t;
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type type)

@@ -1,7 +1,6 @@
 // Stand-in for Unity's player loop (see README.md): the host surface that the start and the tests use
 // to play Unity's part (frames, input, scenes, messages, logs).
 using System;
-using System.Collections.Generic;
 using System.IO;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
@@ -13,10 +12,9 @@ namespace UnityEngine
         public static string ResourcesPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources");
         public static string BuildListPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "ProjectSettings", "SceneList.txt");
         public static float FrameTime { get; set; } = 1 / 60f;
-        public static List<string> Logs { get; } = new List<string>();
         public static Action<string> LogHandler { get; set; }
 
-        internal static void AddLog(string line) { Logs.Add(line); LogHandler?.Invoke(line); }
+        internal static void AddLog(string line) { LogHandler?.Invoke(line); }
 
         // Clears all engine state; every existing object reads as destroyed afterwards.
         public static void Reset()
@@ -29,7 +27,6 @@ namespace UnityEngine
             Time.timeScale = 1; Time.deltaTime = 0;
             Cursor.lockState = CursorLockMode.None; Cursor.visible = true;
             Screen.SetResolution(1920, 1080, FullScreenMode.FullScreenWindow);
-            Logs.Clear();
         }
 
         public static void RegisterScene(string name, Action build) => SceneManager.builders[name] = build;
@@ -80,9 +77,6 @@ namespace UnityEngine
         public static void PressKey(KeyCode key) => Input.Set("k:" + key, true);
         public static void ReleaseKey(KeyCode key) => Input.Set("k:" + key, false);
         public static void SetMouseButton(int button, bool held) => Input.Set("m:" + button, held);
-
-        // A pointer press on the object's EventTrigger.
-        public static void Click(GameObject go) => EventSystem.Fire(go, EventTriggerType.PointerDown, EventSystem.current);
 
         // Delivers a message as the engine would (script context; exceptions logged as errors).
         public static void Send(GameObject go, string message, object arg = null) => Engine.Send(go, message, arg, arg != null);

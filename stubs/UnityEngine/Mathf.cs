@@ -14,7 +14,6 @@ namespace UnityEngine
         public static int RoundToInt(float f) => (int)Math.Round(f, MidpointRounding.ToEven);
         public static float Sign(float f) => f >= 0 ? 1 : -1;
         public static float Abs(float f) => Math.Abs(f);
-        public static float Max(float a, float b) => a > b ? a : b;
         public static int Max(int a, int b) => a > b ? a : b;
         public static float Atan2(float y, float x) => (float)Math.Atan2(y, x);
         public static float Tan(float f) => (float)Math.Tan(f);

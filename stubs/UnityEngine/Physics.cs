@@ -3,10 +3,8 @@ namespace UnityEngine
 {
     public struct RaycastHit
     {
-        public Vector3 point;
         public Vector3 normal;
         public float distance;
-        public Collider collider;
     }
 
     public static class Physics
@@ -31,9 +29,7 @@ namespace UnityEngine
                 if (t > distance || (found && t >= hit.distance)) continue;
                 found = true;
                 hit.distance = t;
-                hit.point = origin + dir * t;
                 hit.normal = Vector3.up;
-                hit.collider = c;
             }
             return found;
         }

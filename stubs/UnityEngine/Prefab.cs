@@ -21,13 +21,12 @@ namespace UnityEngine
                 foreach (var raw in File.ReadAllLines(file))
                 {
                     string text = raw.TrimEnd();
-                    if (text.Trim().Length == 0 || text.TrimStart().StartsWith("#")) continue;
+                    if (text.Trim().Length == 0) continue;
                     int level = (text.Length - text.TrimStart(' ').Length) / 2;
                     text = text.Trim();
                     int colon = text.IndexOf(':');
                     var go = new GameObject(colon < 0 ? text : text.Substring(0, colon).Trim());
-                    if (level == 0) { if (root != null) throw new FormatException(file + ": more than one root"); root = go; }
-                    else if (level > stack.Count) throw new FormatException(file + ": bad indent: " + raw);
+                    if (level == 0) root = go;
                     else go.transform.SetParent(stack[level - 1].transform, false);
                     if (stack.Count > level) stack.RemoveRange(level, stack.Count - level);
                     stack.Add(go);

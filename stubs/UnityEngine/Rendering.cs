@@ -4,8 +4,6 @@ namespace UnityEngine
     public class Material : Object
     {
         public Color color = Color.white;
-
-        public Material() { }
     }
 
     public class Renderer : Component

@@ -11,7 +11,6 @@ namespace UnityEngine
         static readonly string[] endings = { ".prefab", ".wav", ".mat" };
 
         public static Object Load(string path) => Load(path, typeof(Object));
-        public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
         public static Object Load(string path, Type type)
         {
             foreach (var end in endings)

@@ -24,7 +24,7 @@ namespace UnityEngine.SceneManagement
         public int buildIndex => data?.buildIndex ?? -1;
     }
 
-    public enum LoadSceneMode { Single, Additive }
+    public enum LoadSceneMode { Single }
 
     public static class SceneManager
     {
@@ -44,7 +44,7 @@ namespace UnityEngine.SceneManagement
         public static void LoadScene(string sceneName)
         {
             var list = BuildList();
-            int i = Array.FindIndex(list, p => NameOf(p) == sceneName || p == sceneName);
+            int i = Array.FindIndex(list, p => NameOf(p) == sceneName);
             if (i < 0) { Debug.LogError("Scene '" + sceneName + "' couldn't be loaded because it has not been added to the build settings."); return; }
             next = new SceneData(NameOf(list[i]), i, list[i]);
         }

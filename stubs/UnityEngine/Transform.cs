@@ -34,7 +34,6 @@ namespace UnityEngine
         }
         public Vector3 forward => rotation * Vector3.forward;
         public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
 
         internal Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(lossyScale, p);
         internal Vector3 InverseTransformPoint(Vector3 p)
@@ -65,7 +64,6 @@ namespace UnityEngine
         }
 
         public Transform root { get { var t = this; while (t._parent != null) t = t._parent; return t; } }
-        public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
         public int GetSiblingIndex() => _parent == null ? 0 : _parent.children.IndexOf(this);
         // A direct child by name (inactive ones too); "a/b" walks down.
