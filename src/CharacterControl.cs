@@ -45,6 +45,7 @@ public class CharacterControl : MonoBehaviour
 
     bool jumpBool;
     bool jumpCooldown;
+    bool dying;
 
     public void SetAllowMovement(bool val)
     {
@@ -146,7 +147,7 @@ public class CharacterControl : MonoBehaviour
             Move(moveWorldVector, jumpBool);
         }
 
-        if (transform.position.y < -190)
+        if (transform.position.y < -190 && !dying)
         {
             StartCoroutine(Death());
         }
@@ -375,6 +376,7 @@ public class CharacterControl : MonoBehaviour
     IEnumerator Death()
     {
         //Stop player movement and fade model to whiteout.
+        dying = true;
         AudioClip playerDeath = (AudioClip)Resources.Load("Sounds/Ply-Death");
 
         Boombox bBox = Boombox.instance;

@@ -136,16 +136,13 @@ public class Enemy : MonoBehaviour {
         ent.SetLv(losePower);
         for (int i  = 0; i < losePower; i++) {
             foreach (SafeStat current in pStats) {
-                for (int j = 0; j < pStats.Count; j++) {
+                float adjustedvalue = current.GetStatRealVal();
+                adjustedvalue += 1;
+                current.SetRealVal(adjustedvalue);
 
-                    float adjustedvalue = current.GetStatRealVal();
-                    adjustedvalue += 1;
-                    current.SetRealVal(adjustedvalue);
-
-                    //check speed
-                    if (current.GetStatType() == SafeStat.StatTypes.Speed && current.GetStatFinalVal() > pStats[3].GetStatFinalVal()) {
-                        quick = true;
-                    }
+                //check speed
+                if (current.GetStatType() == SafeStat.StatTypes.Speed && current.GetStatFinalVal() > MotherBrain.Party[0].CopyEntStats()[3].GetStatFinalVal()) {
+                    quick = true;
                 }
             }
         }
@@ -168,7 +165,7 @@ public class Enemy : MonoBehaviour {
         anim.SetTrigger(PEACE_IDLE_TAG);
     }
     private void Update() {
-        if (debug) {
+        if (debug && stateDisp) {
             string s = string.Empty;
             s += currentState.ToString() + "\n Dist." + distance.ToString() + "\n" ;
             s += "Ct " + countdown.ToString();

@@ -60,7 +60,7 @@ public class Fountain : MonoBehaviour {
             if (!dispPrefab) {
                 dispPrefab = SafeWorld.FountainGoldPrefab();
             }
-            if (instant) {
+            if (instant && (portalGem || MotherBrain.Money >= requiredGold)) {
                     p.GetComponent<CharacterControl>().enabled = false;
                     p.GetComponent<Rigidbody>().useGravity = false;
                     p.GetComponent<Rigidbody>().velocity = Vector3.zero;
@@ -81,7 +81,7 @@ public class Fountain : MonoBehaviour {
     }
     void OnTriggerStay(Collider other) {
 
-        if (other.CompareTag(PLAYER_TAG) && gDisplay != null || lockedIn) {
+        if (other.CompareTag(PLAYER_TAG) && (gDisplay != null || lockedIn)) {
             messageCooldown -= Time.deltaTime;
             if (messageCooldown <= 0) {
                 messageCooldown = 3f;

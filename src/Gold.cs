@@ -40,6 +40,7 @@ public class Gold : MonoBehaviour {
         ps.Emit(1);
 
         GetComponent<MeshRenderer>().enabled = false;
+        GetComponent<Collider>().enabled = false;
         
         AudioSource reportCardFromDaddy = transform.root.GetComponent<AudioSource>();
         reportCardFromDaddy.pitch = 1;

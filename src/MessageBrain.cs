@@ -155,6 +155,7 @@ public class MessageBrain : MonoBehaviour
         //get out if in title screen or other messageless screen
         if (SceneManager.GetActiveScene().name != "Status" &&
             SceneManager.GetActiveScene().name != "Equip" &&
+            SceneManager.GetActiveScene().name != "WorldMap" &&
             SceneManager.GetActiveScene().name != "_start")
         {
             //if theres a message waiting and nothing is currently displaying, deliver the message

@@ -90,12 +90,12 @@ public class NewGame : MonoBehaviour
     }
 
     /// <summary>
-    /// Overwrites only part of MotherBrain instead of calling Initialize, so DefeatedBosses,
-    /// MetPeople, CollectedScrolls, the settings and the other unlisted fields keep what they
-    /// already hold. Money starts at 1000 and gems at 0.
+    /// Starts from Initialize's blank state, so nothing of an earlier game carries over, then sets
+    /// the new game's part. Money starts at 1000 and gems at 0.
     /// </summary>
     private void SetupMotherBrain(int useSaveFile, string name)
     {
+        MotherBrain.Initialize();
         MotherBrain.SaveFileNo = useSaveFile;
         MotherBrain.SaveFileName = name;
         MotherBrain.Gems = 0;
@@ -124,8 +124,8 @@ public class NewGame : MonoBehaviour
         // Max HP comes from StatCalculator applied to the first entry of the hero's copied stats,
         // and current HP starts full at that same value.
         int playerHP = StatCalculator.CalculateMaxHP(player.CopyEntStats()[0]);
-        player.SetHP(playerHP);
         player.SetMaxHP(playerHP);
+        player.SetHP(playerHP);
         Debug.Log("player hp " + playerHP);
         player.SetHandOne(WarswordMailbreaker.GetNewWarswordMailbreaker());
 

@@ -107,21 +107,21 @@ public class SafeEntity : SafeBase {
 	}
 	public void SetHP(int val){
 		hp = val;
-		Mathf.Clamp (hp, 0, maxHP);
+		hp = Mathf.Clamp (hp, 0, maxHP);
 	}
 	public void SetMaxHP(int val){
 		maxHP = val;
 	}
 	public void SetMP(int val){
 		mp = val;
-		Mathf.Clamp (hp, 0, maxMP);
+		mp = Mathf.Clamp (mp, 0, maxMP);
 	}
 	public void SetMaxMP(int val){
 		maxMP = val;
 	}
 	public void SetSP(int val){
 		sp = val;
-		Mathf.Clamp (hp, 0, maxSP);
+		sp = Mathf.Clamp (sp, 0, maxSP);
 	}
 	public void SetMaxSP(int val){
 		maxSP = val;

@@ -49,6 +49,9 @@ public class SplashPlane : MonoBehaviour
         {
             GetComponent<Collider>().isTrigger = false;
         }
+
+        // Physics callbacks come before the first Update, so the emitter is made here too.
+        MakeSplashEmitter();
     }
 
     // Update is called once per frame

@@ -214,6 +214,7 @@ public class Store : MonoBehaviour {
         GameObject dialoguePrefab = this.currentDialogue.gameObject;
         Destroy(dialoguePrefab);
         currentDialogue = null;
+        StopAllCoroutines();
 
         FollowupTask(followup);
     }
@@ -238,6 +239,7 @@ public class Store : MonoBehaviour {
 
         SafeWeapon added = ObjectCopier.Clone(stock[stockIndex]);
         MotherBrain.EquipInventory.Add(added);
+        completedTransaction = true;
 
         DisplayDialogueBox(pleasedGoodbye);
     }

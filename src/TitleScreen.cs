@@ -120,14 +120,19 @@ public class TitleScreen : MonoBehaviour
     /// </summary>
     void MotherBrainContinueLoad(int saveFileNo)
     {
+        //we don't have to save and load, we can just set variables in MotherBrain
+        SaveFile deLoad = Loading.GetSaveFile(saveFileNo);
+        // An empty slot ("New Save File") has nothing to load: the slot panel stays.
+        if (deLoad == null)
+        {
+            return;
+        }
+
         // support for new data format - disable savefile select when new game starts
         foreach (Transform child in LoadingPanel.transform)
         {
             child.gameObject.SetActive(false);
         }
-
-        //we don't have to save and load, we can just set variables in MotherBrain
-        SaveFile deLoad = Loading.GetSaveFile(saveFileNo);
 
         //store save file number and name
         MotherBrain.SaveFileNo = saveFileNo;
@@ -143,7 +148,8 @@ public class TitleScreen : MonoBehaviour
         //player initial position, rotation, location
         Vector3 plyPos = new Vector3(deLoad.playerPositionX, deLoad.playerPositionY, deLoad.playerPositionZ);
         MotherBrain.PlayerPosition = plyPos;
-        Quaternion plyRot = new Quaternion(0, deLoad.playerPositionY, 0, 0);
+        // The save keeps no rotation, so the player faces the starting direction.
+        Quaternion plyRot = Quaternion.Euler(Vector3.zero);
         MotherBrain.PlayerRotation = plyRot;
         // Also the scene name passed to LoadScene at the end.
         MotherBrain.PlayerLocation = deLoad.playerLocation;
@@ -269,8 +275,8 @@ public class TitleScreen : MonoBehaviour
 
         //use stats to set all other values
         int hp = StatCalculator.CalculateMaxHP(c.CopyEntStats()[0] /*STR*/);
-        c.SetHP(hp);
         c.SetMaxHP(hp);
+        c.SetHP(hp);
 
         //give player starting equipped weapon
         c.SetHandOne(ClaudianRapier.GetNewClaudianRapier());

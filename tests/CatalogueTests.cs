@@ -53,6 +53,7 @@ public class CatalogueTests : GameTest
         SafeEntity hero = new SafeEntity();
         hero.SetStats(SafeEntity.StartingStats());
         hero.SetLv(3);
+        hero.SetMaxHP(100);
         hero.SetHP(100);
         hero.SetMP(4);
         SafeEntity.RefreshStats(hero);
@@ -65,6 +66,11 @@ public class CatalogueTests : GameTest
         Assert.Equal(8, hero.GetMaxSP());
         Assert.Equal(26, hero.GetHP());
         Assert.Equal(4, hero.GetMP());
+
+        hero.SetHP(-3);
+        hero.SetMP(50);
+        hero.SetSP(-1);
+        Assert.Equal((0, 21, 0), (hero.GetHP(), hero.GetMP(), hero.GetSP()));
     }
 
     [Fact]

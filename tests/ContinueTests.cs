@@ -44,6 +44,8 @@ public class ContinueTests : GameTest
         Host.Tap("Cancel");
         Assert.Null(Find("SaveSelectPanel"));
         Choose("Continue");
+        Choose("Slot1");
+        Assert.Equal("_start", SceneManager.GetActiveScene().name);
         Choose("Slot2");
 
         Assert.Equal("GreyOne", SceneManager.GetActiveScene().name);
@@ -53,6 +55,7 @@ public class ContinueTests : GameTest
         Assert.Equal(new[] { new Vector3(3, 0, 3).GetHashCode() }, MotherBrain.DefeatedEnemies);
         Assert.Equal((80, false, true, true), (MotherBrain.LookSensitivity, MotherBrain.InvertHorizontalCam, MotherBrain.InvertVerticalCam, MotherBrain.DisplayDmgNumbers));
         Assert.Equal(new Vector3(2, 1, 5), Find("Player").transform.position);
+        AssertNear(Vector3.forward, Find("Player").transform.forward, 0.01f);
     }
 
     [Fact]

@@ -16,14 +16,29 @@ public class EffectsTests : GameTest
         Set(water.AddComponent<SplashPlane>(), "splashPrefab", splash);
     }
 
+    // Physics' part for a player who starts in the water: the enter message comes after Start and
+    // before the first Update.
+    class StartsInWater : MonoBehaviour
+    {
+        bool sent;
+
+        void FixedUpdate()
+        {
+            if (!sent)
+            {
+                sent = true;
+                Host.Send(GameObject.Find("Water"), "OnTriggerEnter", GameObject.Find("Player").GetComponent<Collider>());
+            }
+        }
+    }
+
     [Fact]
     public void WaterSplashesOnEnteringAndWhileThePlayerMoves()
     {
-        NewGame(0, () => { Level(); MakeWater(); });
+        NewGame(0, () => { Level(); MakeWater(); new GameObject("Physics").AddComponent<StartsInWater>(); });
         GameObject water = Find("Water");
         Collider player = Find("Player").GetComponent<Collider>();
         ParticleSystem splash = player.transform.Find("Splash(Clone)").GetComponent<ParticleSystem>();
-        Host.Send(water, "OnTriggerEnter", player);
         Assert.True(splash.gameObject.activeSelf);
         Assert.Equal(10, splash.emitted);
 

@@ -47,11 +47,11 @@ public class EnemyTests : GameTest
         Assert.Equal("Agro", enemy.GetComponent<Animator>().triggers.Last());
 
         Strike(enemy);
-        Assert.Equal(54 - 6, enemy.ent.GetHP());
+        Assert.Equal(42 - 6, enemy.ent.GetHP());
         Assert.Equal("Triceratops", TextOf("EnemyName"));
         Assert.Equal("Triceratops", MotherBrain.LastEnemy);
 
-        for (int i = 0; i < 8; i++)
+        for (int i = 0; i < 6; i++)
         {
             Host.Run(0.6f);
             Strike(enemy);

@@ -116,6 +116,22 @@ public class HudTests : GameTest
     }
 
     [Fact]
+    public void OrdersPlacedOnTheWorldMapWaitForTheNextLevel()
+    {
+        Title(() => Program.BuildHud());
+        Host.RegisterScene("WorldMap", () => { });
+        Host.LoadScene("WorldMap");
+        MotherBrain.Gems = 3;
+        MessageBrain.PlaceNewOrder("3", 1);
+        Host.Frame();
+        Host.LoadScene("GreyOne");
+        MessageBrain.PlaceNewOrder("Hello", 4);
+        Host.Frames(2);
+        Assert.Equal("Hello", TextOf("MessageBox", "Text"));
+        Assert.Equal("3", TextOf("GemCount", "Text"));
+    }
+
+    [Fact]
     public void GemAndGoldPickupsCountRememberAndShow()
     {
         Vector3 at = new Vector3(2, 0, 2);

@@ -51,8 +51,12 @@ public class PlayerTests : GameTest
     {
         Host.RegisterScene("GameOver", () => Program.BuildHud());
         NewGame();
+        AudioSource boombox = Boombox.instance.GetComponent<AudioSource>();
+        int plays = boombox.playCount;
         Find("Player").transform.position = new Vector3(0, -191, 0);
-        Host.Run(1.1f);
+        Host.Run(0.5f);
+        Assert.Equal(plays + 1, boombox.playCount);
+        Host.Run(0.6f);
         Assert.Equal("GameOver", SceneManager.GetActiveScene().name);
     }
 

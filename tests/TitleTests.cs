@@ -32,6 +32,9 @@ public class TitleTests : GameTest
     [Fact]
     public void AlternateTitleShowsItsButtonsAndStartsTheDebugGame()
     {
+        MotherBrain.DefeatedBosses.Add(13);
+        MotherBrain.Mastery = 9;
+        MotherBrain.CollectedScrolls = null;
         Host.RegisterScene("GreyOne", () => Level());
         new GameObject("Boombox").AddComponent<AudioSource>().gameObject.AddComponent<Boombox>();
         new GameObject("EventSystem").AddComponent<EventSystem>();
@@ -59,5 +62,6 @@ public class TitleTests : GameTest
         Assert.Equal(("Name", "Warsword Mailbreaker"), (hero.GetSafeName(), hero.CopyHandOne().GetSafeName()));
         Assert.Equal(StatCalculator.CalculateMaxHP(hero.CopyEntStats()[0]), hero.GetHP());
         Assert.Equal(("GreyOne", new Vector3(0, 1, 0)), (MotherBrain.PlayerLocation, MotherBrain.PlayerPosition));
+        Assert.Equal((0, 0, 0), (MotherBrain.DefeatedBosses.Count, MotherBrain.Mastery, MotherBrain.CollectedScrolls.Count));
     }
 }

@@ -66,8 +66,11 @@ public class TravelTests : GameTest
     {
         NewGame(0, () => { Level(); MakeFountain(50, "EvilTwo"); });
         MotherBrain.Money = 49;
+        Find("Fountain").GetComponent<Fountain>().instant = true;
         Enter(Find("Fountain"), Find("Player"));
         Stay("Fountain", 5f);
+        GameObject player = Find("Player");
+        Assert.True(player.GetComponent<CharacterControl>().enabled && player.GetComponent<Rigidbody>().useGravity);
 
         Assert.Equal("GreyOne", SceneManager.GetActiveScene().name);
         Assert.Equal(0, Find("Fountain").GetComponent<AudioSource>().playCount);

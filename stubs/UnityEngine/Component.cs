@@ -37,5 +37,6 @@ namespace UnityEngine
         internal bool awoken, on, started;
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartRoutine(this, routine);
+        public void StopAllCoroutines() { foreach (var r in Engine.routines) if (r.owner == this) r.done = true; }
     }
 }
