@@ -5,16 +5,16 @@ public class Bolfalfel : SafeEntity
 {
     public static SafeEntity GetNewBolfalfel()
     {
-        SafeEntity Bolfalfel = new SafeEntity();
+        SafeEntity bolfalfel = new SafeEntity();
         List<SafeStat> stats = StartingStats();
-        Bolfalfel.SetName("Bolfalfel");
-        Bolfalfel.SetEntID(30);
-        Bolfalfel.SetKamiLv(50);
-        Bolfalfel.SetEntElement(SafeWorld.Elements.Metal);
-        Bolfalfel.SetStats(StartingStats());
-        Bolfalfel.SetMaxHP(StatCalculator.CalculateMaxHP(stats[0]));
-        Bolfalfel.SetMaxMP(StatCalculator.CalculateMaxMP(stats[2]));
-        return Bolfalfel;
+        bolfalfel.SetName("Bolfalfel");
+        bolfalfel.SetEntID(30);
+        bolfalfel.SetKamiLv(50);
+        bolfalfel.SetEntElement(SafeWorld.Elements.Metal);
+        bolfalfel.SetStats(StartingStats());
+        bolfalfel.SetMaxHP(StatCalculator.CalculateMaxHP(stats[0]));
+        bolfalfel.SetMaxMP(StatCalculator.CalculateMaxMP(stats[2]));
+        return bolfalfel;
     }
 
     public static List<SafeStat> StartingStats()

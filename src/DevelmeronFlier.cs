@@ -5,14 +5,14 @@ public class DevelmeronFlier : SafeEntity
 {
     public static SafeEntity GetNewDevFlier()
     {
-        SafeEntity banana = new SafeEntity();
+        SafeEntity devFlier = new SafeEntity();
         List<SafeStat> stats = StartingStats();
-        banana.SetName("Develmeron Flier");
-        banana.SetEntID(19);
-        banana.SetStats(stats);
-        banana.SetMaxHP(StatCalculator.CalculateMaxHP(stats[0]));
-        banana.SetMaxMP(StatCalculator.CalculateMaxMP(stats[2]));
-        return banana;
+        devFlier.SetName("Develmeron Flier");
+        devFlier.SetEntID(19);
+        devFlier.SetStats(stats);
+        devFlier.SetMaxHP(StatCalculator.CalculateMaxHP(stats[0]));
+        devFlier.SetMaxMP(StatCalculator.CalculateMaxMP(stats[2]));
+        return devFlier;
     }
 
     public static List<SafeStat> StartingStats()

@@ -5,14 +5,14 @@ public class DevelmeronScrub : SafeEntity
 {
     public static SafeEntity GetNewDevScrub()
     {
-        SafeEntity banana = new SafeEntity();
+        SafeEntity devScrub = new SafeEntity();
         List<SafeStat> stats = StartingStats();
-        banana.SetName("Develmeron Scrub");
-        banana.SetEntID(10);
-        banana.SetStats(stats);
-        banana.SetMaxHP(StatCalculator.CalculateMaxHP(stats[0]));
-        banana.SetMaxMP(StatCalculator.CalculateMaxMP(stats[2]));
-        return banana;
+        devScrub.SetName("Develmeron Scrub");
+        devScrub.SetEntID(10);
+        devScrub.SetStats(stats);
+        devScrub.SetMaxHP(StatCalculator.CalculateMaxHP(stats[0]));
+        devScrub.SetMaxMP(StatCalculator.CalculateMaxMP(stats[2]));
+        return devScrub;
     }
 
     public static List<SafeStat> StartingStats()

@@ -5,14 +5,14 @@ public class LichDrop : SafeEntity
 {
     public static SafeEntity GetNewLichDrop()
     {
-        SafeEntity license = new SafeEntity();
+        SafeEntity lichDrop = new SafeEntity();
         List<SafeStat> stats = StartingStats();
-        license.SetName("Lich Drop");
-        license.SetEntID(11);
-        license.SetStats(StartingStats());
-        license.SetMaxHP(StatCalculator.CalculateMaxHP(stats[0]));
-        license.SetMaxMP(StatCalculator.CalculateMaxMP(stats[2]));
-        return license;
+        lichDrop.SetName("Lich Drop");
+        lichDrop.SetEntID(11);
+        lichDrop.SetStats(StartingStats());
+        lichDrop.SetMaxHP(StatCalculator.CalculateMaxHP(stats[0]));
+        lichDrop.SetMaxMP(StatCalculator.CalculateMaxMP(stats[2]));
+        return lichDrop;
     }
 
     public static List<SafeStat> StartingStats()

@@ -5,15 +5,15 @@ public class LichLord : SafeEntity
 {
     public static SafeEntity GetNewLichLord()
     {
-        SafeEntity inspector = new SafeEntity();
+        SafeEntity lichLord = new SafeEntity();
         List<SafeStat> stats = StartingStats();
-        inspector.SetName("Lich Lord");
-        inspector.SetEntID(13);
-        inspector.SetKamiLv(40);
-        inspector.SetStats(StartingStats());
-        inspector.SetMaxHP(StatCalculator.CalculateMaxHP(stats[0]));
-        inspector.SetMaxMP(StatCalculator.CalculateMaxMP(stats[2]));
-        return inspector;
+        lichLord.SetName("Lich Lord");
+        lichLord.SetEntID(13);
+        lichLord.SetKamiLv(40);
+        lichLord.SetStats(StartingStats());
+        lichLord.SetMaxHP(StatCalculator.CalculateMaxHP(stats[0]));
+        lichLord.SetMaxMP(StatCalculator.CalculateMaxMP(stats[2]));
+        return lichLord;
     }
 
     public static List<SafeStat> StartingStats()
