@@ -8,252 +8,171 @@ public class Switchboard {
 
     public static SafeEntity GetEntity(int id) {
         if (id == 1) {
-            SafeEntity truffle = Trike.GetNewTrike();
-            return truffle;
+            return Trike.GetNewTrike();
         } else if (id == 2) {
-            SafeEntity columnFace = ColumnFace.GetNewColumnFace();
-            return columnFace;
+            return ColumnFace.GetNewColumnFace();
         } else if (id == 3) {
-            SafeEntity compy = Compy.GetNewCompy();
-            return compy;
+            return Compy.GetNewCompy();
         } else if (id == 4) {
-            SafeEntity fireFace = FireFace.GetNewFireFace();
-            return fireFace;
+            return FireFace.GetNewFireFace();
         } else if (id == 5) {
-            SafeEntity truffle = Truffle.GetNewTruffle();
-            return truffle;
+            return Truffle.GetNewTruffle();
         } else if (id == 6) {
-            SafeEntity truffleQueen = TruffleQueen.GetNewTruffleQueen();
-            return truffleQueen;
+            return TruffleQueen.GetNewTruffleQueen();
         } else if (id == 7) {
-            SafeEntity lobstro = Lobstro.GetNewLobstro();
-            return lobstro;
+            return Lobstro.GetNewLobstro();
         } else if (id == 8) {
-            SafeEntity wifferal = Wifferal.GetNewWifferal();
-            return wifferal;
+            return Wifferal.GetNewWifferal();
         } else if (id == 9) {
-            SafeEntity treepod = Treepod.GetNewTreepod();
-            return treepod;
+            return Treepod.GetNewTreepod();
         } else if (id == 10) {
-            SafeEntity devScrub = DevelmeronScrub.GetNewDevScrub();
-            return devScrub;
+            return DevelmeronScrub.GetNewDevScrub();
         } else if (id == 11) {
-            SafeEntity lichDrop = LichDrop.GetNewLichDrop();
-            return lichDrop;
+            return LichDrop.GetNewLichDrop();
         } else if (id == 12) {
-            SafeEntity dropBoss = DropBoss.GetNewDropBoss();
-            return dropBoss;
+            return DropBoss.GetNewDropBoss();
         } else if (id == 13) {
-            SafeEntity lichLord = LichLord.GetNewLichLord();
-            return lichLord;
+            return LichLord.GetNewLichLord();
         } else if (id == 14) {
-            SafeEntity desmodi = Desmodi.GetNewDesmodi();
-            return desmodi;
+            return Desmodi.GetNewDesmodi();
         } else if (id == 15) {
-            SafeEntity frilledSunlord = FrilledSunlord.GetNewFrilledSunlord();
-            return frilledSunlord;
+            return FrilledSunlord.GetNewFrilledSunlord();
         } else if (id == 16) {
-            SafeEntity sunflier = Sunflier.GetNewSunflier();
-            return sunflier;
+            return Sunflier.GetNewSunflier();
         } else if (id == 17) {
-            SafeEntity ogiren = Ogiren.GetNewOgiren();
-            return ogiren;
+            return Ogiren.GetNewOgiren();
         } else if (id == 18) {
-            SafeEntity seaWalker = SeaWalker.GetNewSeaWalker();
-            return seaWalker;
+            return SeaWalker.GetNewSeaWalker();
         } else if (id == 19) {
-            SafeEntity devFlier = DevelmeronFlier.GetNewDevFlier();
-            return devFlier;
+            return DevelmeronFlier.GetNewDevFlier();
         } else if (id == 20) {
-            SafeEntity tiller = Tiller.GetNewTiller();
-            return tiller;
+            return Tiller.GetNewTiller();
         } else if (id == 21) {
-            SafeEntity grudgeBlock = GrudgeBlock.GetNewGrudgeBlock();
-            return grudgeBlock;
+            return GrudgeBlock.GetNewGrudgeBlock();
 
         } else if (id == 22) {
-            SafeEntity pebbleSoul = PebbleSoul.GetNewPebbleSoul();
-            return pebbleSoul;
+            return PebbleSoul.GetNewPebbleSoul();
         } else if (id == 23) {
-            SafeEntity billbrow = Billbrow.GetNewBillbrow();
-            return billbrow;
+            return Billbrow.GetNewBillbrow();
         } else if (id == 24) {
-            SafeEntity ultimate = Ultimate.GetNewUltimate();
-            return ultimate;
+            return Ultimate.GetNewUltimate();
         } else if (id == 25) {
-            SafeEntity dramarael = Dramarael.GetNewDramarael();
-            return dramarael;
+            return Dramarael.GetNewDramarael();
         } else if (id == 26) {
-            SafeEntity neutral = Neutral.GetNewNeutral();
-            return neutral;
+            return Neutral.GetNewNeutral();
         } else if (id == 27) {
-            SafeEntity flitburuba = Flitburuba.GetNewFlitburuba();
-            return flitburuba;
+            return Flitburuba.GetNewFlitburuba();
         } else if (id == 28) {
-            SafeEntity sprite = SpriteEnt.GetNewSprite();
-            return sprite;
+            return SpriteEnt.GetNewSprite();
         } else if (id == 29) {
-            SafeEntity baryonyx = Baryonyx.GetNewBaryonyx();
-            return baryonyx;
+            return Baryonyx.GetNewBaryonyx();
         } else if (id == 30) {
-            SafeEntity bolfalfel = Bolfalfel.GetNewBolfalfel();
-            return bolfalfel;
+            return Bolfalfel.GetNewBolfalfel();
         } else if (id == 31) {
-            SafeEntity devThug = DevelmeronThug.GetNewDevelmeronThug();
-            return devThug;
+            return DevelmeronThug.GetNewDevelmeronThug();
         }
-        SafeEntity error = new SafeEntity();
-        return error;
+        return new SafeEntity();
     }
 
     // mapping IDs to weapons. weapons 13, 27, 35, 40 and 41 are unique.
     public static SafeWeapon GetWeapon(int id) {
         if (id == 1) {
-            SafeWeapon doomOut = ShottorSword.GetNewShottorSword();
-            return doomOut;
+            return ShottorSword.GetNewShottorSword();
         } else if (id == 2) {
-            SafeWeapon helix = AthletesJavelin.GetNewAthletesJavelin();
-            return helix;
+            return AthletesJavelin.GetNewAthletesJavelin();
         } else if (id == 3) {
-            SafeWeapon memeLord = ClaudianRapier.GetNewClaudianRapier();
-            return memeLord;
+            return ClaudianRapier.GetNewClaudianRapier();
         } else if (id == 4) {
-            SafeWeapon campout = PuvapiRaiderSword.GetNewPuvapiRaiderSword();
-            return campout;
+            return PuvapiRaiderSword.GetNewPuvapiRaiderSword();
         } else if (id == 5) {
-            SafeWeapon truffle = TrustyBlade.GetNewTrustyBlade();
-            return truffle;
+            return TrustyBlade.GetNewTrustyBlade();
         } else if (id == 6) {
-            SafeWeapon ribbone = GreatAncestorRib.GetNewGreatAncestorRib();
-            return ribbone;
+            return GreatAncestorRib.GetNewGreatAncestorRib();
         } else if (id == 7) {
-            SafeWeapon hive = HoneyAxe.GetNewHoneyAxe();
-            return hive;
+            return HoneyAxe.GetNewHoneyAxe();
         } else if (id == 8) {
-            SafeWeapon ash = AshWand.GetNewAshWand();
-            return ash;
+            return AshWand.GetNewAshWand();
         } else if (id == 9) {
-            SafeWeapon ocean = OceanBrace.GetNewOceanBrace();
-            return ocean;
+            return OceanBrace.GetNewOceanBrace();
         } else if (id == 10) {
-            SafeWeapon giant = GiantsLancehead.GetNewGiantsLancehead();
-            return giant;
+            return GiantsLancehead.GetNewGiantsLancehead();
         } else if (id == 11) {
-            SafeWeapon wayOut = PuvapiShortsSword.GetNewPuvapiShortsSword();
-            return wayOut;
+            return PuvapiShortsSword.GetNewPuvapiShortsSword();
         } else if (id == 12) {
-            SafeWeapon devHeavy = DevelmeronHeavyblade.GetNewDevHeavyblade();
-            return devHeavy;
+            return DevelmeronHeavyblade.GetNewDevHeavyblade();
         } else if (id == 13) {
-            SafeWeapon everbrand = Everbrand.GetNewEverbrand();
-            return everbrand;
+            return Everbrand.GetNewEverbrand();
         } else if (id == 14) {
-            SafeWeapon hotSands = HotSandsBlade.GetNewHotSandsBlade();
-            return hotSands;
+            return HotSandsBlade.GetNewHotSandsBlade();
         } else if (id == 15) {
-            SafeWeapon trident = HunterTrident.GetNewHunterTrident();
-            return trident;
+            return HunterTrident.GetNewHunterTrident();
         } else if (id == 16) {
-            SafeWeapon stones = SwordOfStone.GetNewSwordOfStone();
-            return stones;
+            return SwordOfStone.GetNewSwordOfStone();
         } else if (id == 17) {
-            SafeWeapon green = GreenWand.GetNewGreenWand();
-            return green;
+            return GreenWand.GetNewGreenWand();
         } else if (id == 18) {
-            SafeWeapon wildflower = Wildflower.GetNewWildflower();
-            return wildflower;
+            return Wildflower.GetNewWildflower();
         } else if (id == 19) {
-            SafeWeapon thorn = ThornWand.GetNewThornWand();
-            return thorn;
+            return ThornWand.GetNewThornWand();
         } else if (id == 20) {
-            SafeWeapon heat = HeatShard.GetNewHeatShard();
-            return heat;
+            return HeatShard.GetNewHeatShard();
         } else if (id == 21) {
-            SafeWeapon serpent = SerpentineStaff.GetNewSerpentineStaff();
-            return serpent;
+            return SerpentineStaff.GetNewSerpentineStaff();
         } else if (id == 22) {
-            SafeWeapon burn = BurnPowder.GetNewBurnPowder();
-            return burn;
+            return BurnPowder.GetNewBurnPowder();
         } else if (id == 23) {
-            SafeWeapon forge = ForgeHammer.GetNewForgeHammer();
-            return forge;
+            return ForgeHammer.GetNewForgeHammer();
         } else if (id == 24) {
-            SafeWeapon brute = BruteAxe.GetNewBruteAxe();
-            return brute;
+            return BruteAxe.GetNewBruteAxe();
         } else if (id == 25) {
-            SafeWeapon slasher = DevelmeronSlasher.GetNewDevSlasher();
-            return slasher;
+            return DevelmeronSlasher.GetNewDevSlasher();
         } else if (id == 26) {
-            SafeWeapon knife = LichKnife.GetNewLichKnife();
-            return knife;
+            return LichKnife.GetNewLichKnife();
         } else if (id == 27) {
-            SafeWeapon lichBlade = LichLordblade.GetNewLichLordblade();
-            return lichBlade;
+            return LichLordblade.GetNewLichLordblade();
         } else if (id == 28) {
-            SafeWeapon claudian = ClaudianKnightSword.GetNewClaudianKnightSword();
-            return claudian;
+            return ClaudianKnightSword.GetNewClaudianKnightSword();
         } else if (id == 29) {
-            SafeWeapon warsword = WarswordMailbreaker.GetNewWarswordMailbreaker();
-            return warsword;
+            return WarswordMailbreaker.GetNewWarswordMailbreaker();
         } else if (id == 30) {
-            SafeWeapon shock = ShockRod.GetNewShockRod();
-            return shock;
+            return ShockRod.GetNewShockRod();
         } else if (id == 31) {
-            SafeWeapon silver = SilversmithsDagger.GetNewSilversmithsDagger();
-            return silver;
+            return SilversmithsDagger.GetNewSilversmithsDagger();
         } else if (id == 32) {
-            SafeWeapon sphere = SphereheadScythe.GetNewSphereheadScythe();
-            return sphere;
+            return SphereheadScythe.GetNewSphereheadScythe();
         } else if (id == 33) {
-            SafeWeapon giussyan = GiussyanHalberd.GetNewGiussyanHalberd();
-            return giussyan;
+            return GiussyanHalberd.GetNewGiussyanHalberd();
         } else if (id == 34) {
-            SafeWeapon swiftEnd = WarswordSwiftEnd.GetNewWarswordSwiftEnd();
-            return swiftEnd;
+            return WarswordSwiftEnd.GetNewWarswordSwiftEnd();
         } else if (id == 35) {
-            SafeWeapon hatchet = OldHatchet.GetNewOldHatchet();
-            return hatchet;
+            return OldHatchet.GetNewOldHatchet();
         } else if (id == 36) {
-            SafeWeapon teurt = TeurtianSentrysSword.GetNewTeurtianSentrysSword();
-            return teurt;
+            return TeurtianSentrysSword.GetNewTeurtianSentrysSword();
         } else if (id == 37) {
-            SafeWeapon shepherd = ShepherdsSword.GetNewShepherdsSword();
-            return shepherd;
+            return ShepherdsSword.GetNewShepherdsSword();
         } else if (id == 38) {
-            SafeWeapon dipf = DipfthurianBlade.GetNewDipfthurianBlade();
-            return dipf;
+            return DipfthurianBlade.GetNewDipfthurianBlade();
         } else if (id == 39) {
-            SafeWeapon woodsman = WoodsmansKnife.GetNewWoodsmansKnife();
-            return woodsman;
+            return WoodsmansKnife.GetNewWoodsmansKnife();
         } else if (id == 40) {
-            SafeWeapon dinner = DinnerKnife.GetNewDinnerKnife();
-            return dinner;
+            return DinnerKnife.GetNewDinnerKnife();
         } else if (id == 41) {
-            SafeWeapon yonRod = Yonfelaroc.GetNewYonfelaroc();
-            return yonRod;
+            return Yonfelaroc.GetNewYonfelaroc();
         } else if (id == 42) {
-            SafeWeapon hammer = HelthrionsHammer.GetNewHelthrionsHammer();
-            return hammer;
+            return HelthrionsHammer.GetNewHelthrionsHammer();
         } else if (id == 43) {
-            SafeWeapon talisman = NomadsTalisman.GetNewNomadsTalisman();
-            return talisman;
+            return NomadsTalisman.GetNewNomadsTalisman();
         } else if (id == 44) {
-            SafeWeapon stick = WalkingStick.GetNewWalkingStick();
-            return stick;
+            return WalkingStick.GetNewWalkingStick();
         } else if (id == 45) {
-            SafeWeapon force = ForceRod.GetNewForceRod();
-            return force;
+            return ForceRod.GetNewForceRod();
         } else if (id == 46) {
-            SafeWeapon ocean = OceanfloorBone.GetNewOceanfloorBone();
-            return ocean;
+            return OceanfloorBone.GetNewOceanfloorBone();
         } else if (id == 47) {
-            SafeWeapon screw = DevelmeronScrew.GetNewDevelmeronScrew();
-            return screw;
+            return DevelmeronScrew.GetNewDevelmeronScrew();
         } else if (id == 48) {
-            SafeWeapon blade = CeremonialBlade.GetNewCeremonialBlade();
-            return blade;
+            return CeremonialBlade.GetNewCeremonialBlade();
         }
-        SafeWeapon error = new SafeWeapon();
-        return error;
+        return new SafeWeapon();
     }
 }
