@@ -50,68 +50,55 @@ public class Boombox : MonoBehaviour
     {
         if (s == Samples.SelectLight)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Select-Light");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Select-Light");
         }
         else if (s == Samples.SelectHeavy)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Select-Heavy");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Select-Heavy");
         }
         else if (s == Samples.ConfirmShort)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Confirm-Short");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Confirm-Short");
 
         }
         else if (s == Samples.ConfirmLong)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Confirm-Long");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Confirm-Long");
         }
         else if (s == Samples.Backstep)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Backstep");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Backstep");
         }
         else if (s == Samples.Cancel)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Cancel");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Cancel");
         }
         else if (s == Samples.PlayerHit)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Player-Damaged");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Player-Damaged");
         }
         else if (s == Samples.EnemyHit)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Enemy-Damaged-2");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Enemy-Damaged-2");
         }
         else if (s == Samples.GemCollect)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Gem-Collect");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Gem-Collect");
         }
         else if (s == Samples.EnemyDeath)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Enemy-Death");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Enemy-Death");
         }
         else if (s == Samples.BossDeath)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Boss-Death");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Boss-Death");
         }else if (s == Samples.DoubleDmg)
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Double-Dmg");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Double-Dmg");
         }
         else
         {
-            AudioClip sample = (AudioClip)Resources.Load("Sounds/Cancel");
-            return sample;
+            return (AudioClip)Resources.Load("Sounds/Cancel");
         }
     }
 }
