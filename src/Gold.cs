@@ -42,9 +42,9 @@ public class Gold : MonoBehaviour {
         GetComponent<MeshRenderer>().enabled = false;
         GetComponent<Collider>().enabled = false;
         
-        AudioSource reportCardFromDaddy = transform.root.GetComponent<AudioSource>();
-        reportCardFromDaddy.pitch = 1;
-        reportCardFromDaddy.volume = reportCardFromDaddy.volume * 1.66f;
+        AudioSource coinSound = transform.root.GetComponent<AudioSource>();
+        coinSound.pitch = 1;
+        coinSound.volume = coinSound.volume * 1.66f;
         
         MotherBrain.Money++;
         MotherBrain.Mastery++;
