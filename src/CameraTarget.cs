@@ -140,7 +140,6 @@ public class CameraTarget : MonoBehaviour
 
     private float NormalizeSensitivity(int sensitivity)
     {
-        float norm = sensitivity * 0.01f;
-        return norm;
+        return sensitivity * 0.01f;
     }
 }

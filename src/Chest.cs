@@ -93,8 +93,6 @@ public class Chest : MonoBehaviour
        
         yield return new WaitForSeconds(1.0f);
 
-        Transform chestpos = GameObject.FindGameObjectWithTag("Player").transform;
-
         GameObject weaponCapsule = LoadWeapon();
 
         Vector3 newPos = new Vector3(transform.position.x, transform.position.y + 2.5f, transform.position.z);

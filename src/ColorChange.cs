@@ -71,9 +71,7 @@ public class ColorChange : MonoBehaviour
             }
         }
 
-        Color newColor = new Color(r, b, g);
-
-        return newColor;
+        return new Color(r, b, g);
     }
 
     private void ResetCountdown()

@@ -289,8 +289,7 @@ public class Enemy : MonoBehaviour {
         vulnerable.SetActive(false);
         StartCoroutine(DelayedVulnerability(0.5f));
 
-        int dmg = 0;
-        dmg = StatCalculator.CalculateAttackDamage(MotherBrain.Party[0], ent);
+        int dmg = StatCalculator.CalculateAttackDamage(MotherBrain.Party[0], ent);
         Debug.Log(dmg + " dmg");
 
         MotherBrain.LastEnemy = ent.GetSafeName();
@@ -344,8 +343,7 @@ public class Enemy : MonoBehaviour {
 
         int rank = ent.GetLv() + kamiFactor +  StatCalculator.CalculateLuckBonus(ent);
 
-        int x = HashMe();
-        MotherBrain.DefeatedEnemies.Add(x);
+        MotherBrain.DefeatedEnemies.Add(HashMe());
         if (debug) { Destroy(stateDisp); }
 
         StartCoroutine(Rewards(rank, kamiFactor));
@@ -405,7 +403,6 @@ public class Enemy : MonoBehaviour {
         }
     }
     private int HashMe() {
-        int x = startPos.GetHashCode();
-        return x;
+        return startPos.GetHashCode();
     }
 }

@@ -55,7 +55,6 @@ public class EquipMenu : MonoBehaviour {
         List<string> source = MakeMenuSource();
         myMenu.fill(source);
 
-        equipmentMenu = null;
         equipmentMenu = myMenu;
 
         // Setup OnClick and OnSelect and other event triggers per slot
@@ -146,8 +145,6 @@ public class EquipMenu : MonoBehaviour {
         // Check whether the full length of the rect is visible on-screen. If not, adjust it up or down.
         // If Y is greater than half screen height, nudge down
         // If lesser, nudge up
-        float yPos = container.transform.GetChild(index).transform.position.y;
-
         Vector3[] bounds = new Vector3[4];
         container.transform.GetChild(index).GetComponent<RectTransform>().GetWorldCorners(bounds);
         bool outOfRange = false;

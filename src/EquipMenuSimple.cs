@@ -116,9 +116,7 @@ public class EquipMenuSimple : MonoBehaviour {
     }
 
     private GameObject GetMenuSlotPrefab() {
-        string prefabLoc = "UI/Menu-Slot";
-        GameObject prefab = Resources.Load(prefabLoc) as GameObject;
-        return prefab;
+        return Resources.Load("UI/Menu-Slot") as GameObject;
     }
 
     private void SetUpSlotEventTrigger(EventTrigger trigger) {

@@ -38,13 +38,11 @@ public class Gem : MonoBehaviour {
         MessageBrain.PlaceNewOrder((g).ToString(), 1);
 
         //add to collected memory
-        int x = HashMe();
-        MotherBrain.CollectedGems.Add(x);
+        MotherBrain.CollectedGems.Add(HashMe());
         Destroy(gameObject, 1.35f);
     }
     int HashMe() {
-        int x = transform.position.GetHashCode();
-        return x;
+        return transform.position.GetHashCode();
     }
     bool AlreadyCollected() {
         bool same = false;

@@ -50,8 +50,7 @@ public class Journal : MonoBehaviour {
     }
 
     private int HashMe() {
-        int reward = transform.position.GetHashCode();
-        return reward;
+        return transform.position.GetHashCode();
     }
 
     // Read from the collected scroll array and return true if already collected the scroll

@@ -132,8 +132,7 @@ public class MessageBrain : MonoBehaviour
     /// </summary>
     public static MessageBrain FindMe()
     {
-        MessageBrain me = GameObject.Find("MessageBrain").GetComponent<MessageBrain>();
-        return me;
+        return GameObject.Find("MessageBrain").GetComponent<MessageBrain>();
     }
 
     private void Update()

@@ -37,8 +37,6 @@ public class SplashPlane : MonoBehaviour
         p = SafeWorld.FindPlayer();
 
         //splashes don't collide if player is equipping ocean brace
-        SafeWeapon wep = OceanBrace.GetNewOceanBrace();
-
         if (MotherBrain.Party[0].CopyHandOne().GetSafeName() == "Ocean Brace")
         {
             oceanBrace = true;

@@ -211,8 +211,7 @@ public class Store : MonoBehaviour {
 
     public void ClearCurrentDialogue(WaitingTo followup) {
         bb.PlayOneShot(Boombox.SampleBank(Boombox.Samples.SelectLight), 1.0f);
-        GameObject dialoguePrefab = this.currentDialogue.gameObject;
-        Destroy(dialoguePrefab);
+        Destroy(currentDialogue.gameObject);
         currentDialogue = null;
         StopAllCoroutines();
 

@@ -247,8 +247,7 @@ public class Talker : MonoBehaviour
         // Drops the line just shown; the Submit handler then calls ShowNextLine, which reads the
         // new index 0.
         queuedLines.RemoveAt(0);
-        GameObject c = currentDialogue.gameObject;
-        Destroy(c);
+        Destroy(currentDialogue.gameObject);
         currentDialogue = null;
     }
 
