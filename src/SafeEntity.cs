@@ -176,7 +176,7 @@ public class SafeEntity : SafeBase {
         for (int i = 0; i < temp_stats.Count; i++) {
             float starting_val = temp_stats[i].GetStartingRealVal(); //Base stat.
             float growth_val = temp_stats[i].GetGrowthRate(); //Per-level stat = base stat + growth val for all levels < current.
-            float level_mod = (float)ent.GetLv() - 1f;
+            float level_mod = ent.GetLv() - 1f;
             starting_val += growth_val * level_mod;
             temp_stats[i].SetRealVal(starting_val);
         }

@@ -97,7 +97,7 @@ public class Store : MonoBehaviour {
         for (int i = 0; i < 3; i++) {
             int pick = Random.Range(1, 47);
             for (int k = 0; k < UNIQUE_WEAPONS.Length; k++) {
-                if (pick == (int)UNIQUE_WEAPONS.GetValue(k)) {
+                if (pick == UNIQUE_WEAPONS[k]) {
                     pick -= 2;
                 }
             }
