@@ -44,32 +44,32 @@ public class InputElementKey : InputElement {
 	}
 
 	public override float Value() {
-		int value = 0;
+		InputType value = InputType.Hold;
 		if (Input.GetKeyDown(keyCode))
 		{
-			value = 1;
+			value = InputType.Down;
 		}
 		if (Input.GetKeyUp(keyCode))
 		{
-			value = 2;
+			value = InputType.Up;
 		}
-		keyInputType = (InputType)value;
+		keyInputType = value;
 		if (Input.GetKey(keyCode)) return 1;
 		return 0;
 	}
 
 	public override InputType GetInputType() {
-		int value = 0;
+		InputType value = InputType.Hold;
 		if (Input.GetKeyDown(keyCode))
 		{
-			value = 1;
+			value = InputType.Down;
 		}
 		if (Input.GetKeyUp(keyCode))
 		{
-			value = 2;
+			value = InputType.Up;
 		}
-		keyInputType = (InputType)value;
-		return (InputType)value;
+		keyInputType = value;
+		return value;
 	}
 
 	public override string ToSaveString() {
