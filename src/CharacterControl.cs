@@ -184,7 +184,7 @@ public class CharacterControl : MonoBehaviour
 
     public void SpeedScale()
     {
-        int speedVal = MotherBrain.Party[0].CopyEntStats()[3].GetStatFinalVal();
+        int speedVal = MotherBrain.Party[0].CopyEntStats()[(int)Ents.StaticStats.Speed].GetStatFinalVal();
 
         //move speed
         float baseMoveVal = startingMoveSpeed;
@@ -272,7 +272,7 @@ public class CharacterControl : MonoBehaviour
     IEnumerator DelayedMagic()
     {
         MagicDamageTrigger();
-        MessageBrain.PlaceNewOrder("", 3);
+        MessageBrain.PlaceNewOrder("", (int)MessageBrain.MessageTypes.HpUpdate);
         yield return null;
     }
 
@@ -361,7 +361,7 @@ public class CharacterControl : MonoBehaviour
 
         MotherBrain.Party[0].SetHP(hpRemaining);
 
-        MessageBrain.PlaceNewOrder("", 3);
+        MessageBrain.PlaceNewOrder("", (int)MessageBrain.MessageTypes.HpUpdate);
 
         StartCoroutine(DelayedVulnerability(2f));
 

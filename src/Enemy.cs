@@ -141,7 +141,7 @@ public class Enemy : MonoBehaviour {
                 current.SetRealVal(adjustedvalue);
 
                 //check speed
-                if (current.GetStatType() == SafeStat.StatTypes.Speed && current.GetStatFinalVal() > MotherBrain.Party[0].CopyEntStats()[3].GetStatFinalVal()) {
+                if (current.GetStatType() == SafeStat.StatTypes.Speed && current.GetStatFinalVal() > MotherBrain.Party[0].CopyEntStats()[(int)Ents.StaticStats.Speed].GetStatFinalVal()) {
                     quick = true;
                 }
             }
