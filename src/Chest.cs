@@ -100,7 +100,7 @@ public class Chest : MonoBehaviour
 
         string message = "[" + inside.GetWpnType().ToString() + "]  " + inside.GetSafeName();
 
-        MessageBrain.PlaceNewOrder(message, 4);
+        MessageBrain.PlaceNewOrder(message, (int)MessageBrain.MessageTypes.MessageBox);
 
         yield return new WaitForSeconds(2.0f);
 

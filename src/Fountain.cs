@@ -54,7 +54,7 @@ public class Fountain : MonoBehaviour {
 
     void OnTriggerEnter(Collider other) {
         if (other.CompareTag(PLAYER_TAG) && gDisplay == null) {
-            MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), 2);
+            MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), (int)MessageBrain.MessageTypes.GoldCount);
             messageCooldown = 3f;
             if (!p) { p = other.transform.root.gameObject; }
             if (!dispPrefab) {
@@ -85,7 +85,7 @@ public class Fountain : MonoBehaviour {
             messageCooldown -= Time.deltaTime;
             if (messageCooldown <= 0) {
                 messageCooldown = 3f;
-                MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), 2);
+                MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), (int)MessageBrain.MessageTypes.GoldCount);
             }
 
             RectTransform rt = gDisplay.GetComponent<RectTransform>();

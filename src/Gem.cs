@@ -35,7 +35,7 @@ public class Gem : MonoBehaviour {
         int g = MotherBrain.Gems + 1;
         MotherBrain.Gems = g;
         MotherBrain.Mastery += 2;
-        MessageBrain.PlaceNewOrder((g).ToString(), 1);
+        MessageBrain.PlaceNewOrder((g).ToString(), (int)MessageBrain.MessageTypes.GemCount);
 
         //add to collected memory
         MotherBrain.CollectedGems.Add(HashMe());

@@ -49,7 +49,7 @@ public class Gold : MonoBehaviour {
         MotherBrain.Money++;
         MotherBrain.Mastery++;
 
-        MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), 2);
+        MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), (int)MessageBrain.MessageTypes.GoldCount);
 
         // Destroy both the parent and ps shortly afterwards
         Destroy(transform.parent.gameObject, 1.6f);

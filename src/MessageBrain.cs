@@ -396,7 +396,7 @@ public class MessageBrain : MonoBehaviour
     {
         MessageOrder newMessage = new MessageOrder(content, mType);
 
-        if (mType == 3 || mType == 4 || mType == 5)
+        if (mType == (int)MessageTypes.HpUpdate || mType == (int)MessageTypes.MessageBox || mType == (int)MessageTypes.EnemyName)
         {
             FindMe().messageQueue.Insert(0, newMessage);
         }

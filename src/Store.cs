@@ -234,7 +234,7 @@ public class Store : MonoBehaviour {
         int cash = MotherBrain.Money;
         cash -= stock[stockIndex].GetItemCost();
         MotherBrain.Money = cash;
-        MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), 2);
+        MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), (int)MessageBrain.MessageTypes.GoldCount);
 
         SafeWeapon added = ObjectCopier.Clone(stock[stockIndex]);
         MotherBrain.EquipInventory.Add(added);
@@ -260,7 +260,7 @@ public class Store : MonoBehaviour {
         storePanel.SetActive(false);
         SafeWorld.FindPlayer().GetComponent<CharacterControl>().SetAllowMovement(true);
         if (coinMessage) {
-            MessageBrain.PlaceNewOrder(string.Empty, 2);
+            MessageBrain.PlaceNewOrder(string.Empty, (int)MessageBrain.MessageTypes.GoldCount);
         }
     }
 
@@ -363,7 +363,7 @@ public class Store : MonoBehaviour {
         Submit.eventID = EventTriggerType.Submit;
         Submit.callback.AddListener((eventData) => {
             DisplayQuestionBox(offer, "Cancel", "Confirm");
-            MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), 2);
+            MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), (int)MessageBrain.MessageTypes.GoldCount);
         });
         trigger.triggers.Add(Submit);
 
@@ -373,7 +373,7 @@ public class Store : MonoBehaviour {
             int s = trigger.transform.GetSiblingIndex();
             InfoDisplayUpdate(s);
             stockIndex = s;
-            MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), 2);
+            MessageBrain.PlaceNewOrder(MotherBrain.Money.ToString(), (int)MessageBrain.MessageTypes.GoldCount);
         });
         trigger.triggers.Add(Select);
     }

@@ -27,7 +27,7 @@ public class Vulnerable : MonoBehaviour
                     statusString += enemyInfo.ent.GetEntElement().ToString();
                 }
 
-                MessageBrain.PlaceNewOrder(statusString, 5);
+                MessageBrain.PlaceNewOrder(statusString, (int)MessageBrain.MessageTypes.EnemyName);
             }
             else
             {
