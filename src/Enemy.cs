@@ -130,12 +130,12 @@ public class Enemy : MonoBehaviour {
     
     private void CheckPlayer() {
         //check status lines
-        List<SafeStat> pStats = ent.CopyEntStats();
+        List<SafeStat> stats = ent.CopyEntStats();
 
-        int losePower = MotherBrain.Party[0].GetLv() + ent.GetKamiLv(); 
-        ent.SetLv(losePower);
-        for (int i  = 0; i < losePower; i++) {
-            foreach (SafeStat current in pStats) {
+        int level = MotherBrain.Party[0].GetLv() + ent.GetKamiLv(); 
+        ent.SetLv(level);
+        for (int i  = 0; i < level; i++) {
+            foreach (SafeStat current in stats) {
                 float adjustedvalue = current.GetStatRealVal();
                 adjustedvalue += 1;
                 current.SetRealVal(adjustedvalue);
@@ -148,10 +148,10 @@ public class Enemy : MonoBehaviour {
         }
 
         //create HP / MP maximums
-        ent.SetMaxHP(StatCalculator.CalculateMaxHP(pStats[0]));
+        ent.SetMaxHP(StatCalculator.CalculateMaxHP(stats[0]));
         ent.SetHP(ent.GetMaxHP());
 
-        ent.SetMaxMP(StatCalculator.CalculateMaxMP(pStats[2]));
+        ent.SetMaxMP(StatCalculator.CalculateMaxMP(stats[2]));
         ent.SetMP(ent.GetMaxMP());
     }
     public void TerritoryEnter(Collider other) {
