@@ -47,7 +47,7 @@ public abstract class GameTest : IDisposable
         Host.Frames(2);
     }
 
-    // What a level holds for the jobs: an EventSystem, the HUD canvas, flat ground, the main camera
+    // What a level holds for the tests: an EventSystem, the HUD canvas, flat ground, the main camera
     // and the player.
     protected static GameObject Level()
     {
