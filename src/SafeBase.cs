@@ -40,7 +40,6 @@ public class SafeBase {
 	// HELPER FUNCTIONS //
 
 	int RollRandomNumber () {
-		int num = Random.Range (0, 1000);
-		return num;
+		return Random.Range (0, 1000);
 	}
 }
